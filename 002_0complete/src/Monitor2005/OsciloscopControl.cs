@@ -301,7 +301,7 @@ namespace Monitor_2005
                                 if (j == 0)
                                 {
                                     XDate x = new XDate(new DateTime((long)CapturasValores[j].GetKey(i)));
-                                    Varios2 = Varios2 + x.DateTime.TimeOfDay.ToString() + ":" + new DateTime((long)CapturasValores[j].GetKey(i)).Millisecond + " ||";
+                                    Varios2 = Varios2 + x.DateTime.ToString("HH:mm:ss") + ":" + new DateTime((long)CapturasValores[j].GetKey(i)).Millisecond + " ||";
                                 }
                                      
                                 

@@ -105,7 +105,7 @@ namespace Monitor_2005
 		}
         public void cargarIdioma(string idioma)
         {
-            string path = System.Windows.Forms.Application.StartupPath + @"\HimoinsaTextos.mdb";
+            string path = System.Windows.Forms.Application.StartupPath + @"/HimoinsaTextos.mdb";
             try
             {
                 if (!File.Exists(path))

@@ -195,6 +195,41 @@ namespace Monitor_2005
         }
 
         /// <summary>
+        /// Method that sends one frame through the CAN (data may be null when len is 0).
+        /// </summary>
+        public unsafe void Enviar_Mensaje_CAN(int id, byte[] data, int len)
+        {
+            CanApi.CANMESSAGE msg = new CanApi.CANMESSAGE();
+            uint escritos = 0;
+            msg.Identifier = (uint)id;
+            msg.FrameInformation = (uint)(0x80 | len); // OS: extended frame, DLC
+            for (int i = 0; i < len; i++)
+            {
+                msg.Data[i] = data[i];
+            }
+            CanApi.mWriteCanMessages((uint)DEVICE_CAN, &msg, 1, ref escritos);
+        }
+        /// <summary>
+        /// Method that reads every frame waiting in the reception queue.
+        /// </summary>
+        public unsafe CanApi.CANMESSAGE[] Recibir_Mensajes_CAN()
+        {
+            uint pendientes = 0;
+            uint leidos = 0;
+            CanApi.mCanMessagesInQueueRx((uint)DEVICE_CAN, ref pendientes);
+            CanApi.CANMESSAGE[] msgs = new CanApi.CANMESSAGE[pendientes];
+            if (pendientes > 0)
+            {
+                fixed (CanApi.CANMESSAGE* p = msgs)
+                {
+                    CanApi.mReadCanMessages((uint)DEVICE_CAN, p, pendientes, ref leidos);
+                }
+            }
+            Array.Resize(ref msgs, (int)leidos);
+            return msgs;
+        }
+
+        /// <summary>
         /// Method that stops the conexion with the CAN.
         /// </summary>
         public void Detener_Protocolo()

@@ -387,7 +387,7 @@ namespace Monitor_2005
 
 			#region Idioma
 
-			private IniStructure IniFile=IniStructure.ReadIni(Application.StartupPath+"\\MIH.ini");
+			private IniStructure IniFile=IniStructure.ReadIni(Application.StartupPath+"/MIH.ini");
 
 			#endregion
 

@@ -319,6 +319,7 @@ namespace Monitor_2005
                         }
                     }
                 }
+                numGrafiques = (byte)Actual.Count;
                 hayCambio = false; //En la proxima interrupcion CAN
             }
             zG_Grupo.Invalidate();

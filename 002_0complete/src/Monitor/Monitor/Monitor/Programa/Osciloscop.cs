@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZedGraph;
-using Monitor_2005.BBDD;
 using CarlosAg.ExcelXmlWriter;
 
 namespace Monitor_2005
