@@ -147,11 +147,11 @@ namespace Monitor_2005.Tests
             timers.Add(t);
             t.Tick += (s, e) =>
             {
-                ComboBox name = Get<ComboBox>(dialog, "fileNameComboBox");
+                ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                 if (!name.Visible) return;
                 t.Stop();
                 name.Text = path;
-                Get<Button>(dialog, "openSaveButton").PerformClick();
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
             };
             t.Start();
         }
