@@ -122,6 +122,12 @@ namespace Monitor_2005
             base.Dispose(disposing);
         }
 
+        // Mono només pinta el menú de canals si la barra de Desplegable s'ha distribuït.
+        private void btn_Curvas_ContextMenuStripChanged(object sender, System.EventArgs e)
+        {
+            Desplegable.Owner.PerformLayout();
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -592,6 +598,7 @@ namespace Monitor_2005
             this.btn_Curvas.Size = new System.Drawing.Size(100, 25);
             this.btn_Curvas.Text = "Curvas";
             this.btn_Curvas.Click += new System.EventHandler(this.btn_Curvas_Click);
+            this.btn_Curvas.ContextMenuStripChanged += new System.EventHandler(this.btn_Curvas_ContextMenuStripChanged);
             // 
             // btn_Start
             // 
