@@ -42,6 +42,7 @@ namespace Monitor_2005
 		private unsafe void TratarMensaje(CanApi.CANMESSAGE msg)
 		{
 			byte* datos = msg.Data;
+			ulong trama = PasarAUlong(datos);
 			int tipo = (int)(msg.Identifier >> 24) & 0x0F;
 			int registro = (int)(msg.Identifier & 0xFF);
 			int longitud = (int)(msg.FrameInformation & 0x0F);
@@ -70,26 +71,26 @@ namespace Monitor_2005
 					}
 					break;
 				case ESTADO:
-					EstadoGrupo[datos[0]] = PasarAUlong(datos);
-					TratarEstado(datos[0], EstadoGrupo[datos[0]]);
+					EstadoGrupo[datos[0]] = trama;
+					TratarEstado(datos[0], trama);
 					break;
 				case RES_LECTURA:
 					if (registro == 0x0A)
 					{// Llista d'errors: una trama per error
 						if (ListaErrores != null)
-							ListaErrores.AgregarError(datos[0], NombreAlarma(PasarAUlong(datos)) + " " + FechaError(PasarAUlong(datos)));
+							ListaErrores.AgregarError(datos[0], NombreAlarma(trama) + " " + FechaError(trama));
 					}
 					else if (registro >= 11 && registro <= 110)
 					{// Registre d'un error: 16 files
 						if (esLog)
 						{
-							EstadoErrorLog[contLogError, datos[0]] = PasarAUlong(datos);
+							EstadoErrorLog[contLogError, datos[0]] = trama;
 							if (datos[0] == 15 && ++contLogError == noErrores)
 								GuardarLogErrores();
 						}
 						else
 						{
-							EstadoError[datos[0]] = PasarAUlong(datos);
+							EstadoError[datos[0]] = trama;
 							if (datos[0] == 15)
 								new FPpal(EstadoError, (byte)registro, nomProg, TipoCuadro).Show();
 						}
