@@ -114,6 +114,12 @@ namespace Monitor_2005
 					Errors = leeValorError(fila, 4, 4);
 					Errors_Avisos = Errors;
 					ActualizarPC = true;
+					pn_Alarmas.Controls.Clear();
+					MostrarAlarmas();
+					break;
+				case 10:
+					ConmutacionError = (byte)leeValorError(fila, 1, 7);
+					MostrarAlarmasConmutacion();
 					break;
 				case 13:
 					TiempoMarcha = leeValorError(fila, 3, 1);

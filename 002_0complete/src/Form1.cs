@@ -43,6 +43,407 @@ namespace Monitor_2005
             }
         }
 
+        /// <summary>
+        /// Muestra en pn_Alarmas el icono de cada alarma activa de Errors
+        /// </summary>
+        private void MostrarAlarmas()
+        {
+            for (int j = 0; j < 30; j++)
+            {
+                if ((Errors >> j & 1) == 1)
+                {
+                    switch (j)
+                    {
+                        case 0:
+                            A1.Image = img_Alarmes.Images[0];
+                            A1.Location = new Point(15, 5);
+                            A1.Enabled = true;
+                            A1.Visible = true;
+                            A1.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A1);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 1:
+                            A2.Image = img_Alarmes.Images[1];
+                            A2.Location = new Point(62, 5);
+                            A2.Enabled = true;
+                            A2.Visible = true;
+                            A2.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A2);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 2:
+                            A3.Image = img_Alarmes.Images[2];
+                            A3.Location = new Point(104, 5);
+                            A3.Enabled = true;
+                            A3.Visible = true;
+                            A3.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A3);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 3:
+                            A4.Image = img_Alarmes.Images[3];
+                            A4.Location = new Point(150, 5);
+                            A4.Enabled = true;
+                            A4.Visible = true;
+                            A4.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A4);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 4:
+                            A5.Image = img_Alarmes.Images[4];
+                            A5.Location = new Point(195, 5);
+                            A5.Enabled = true;
+                            A5.Visible = true;
+                            A5.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A5);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 5:
+                            A6.Image = img_Alarmes.Images[5];
+                            A6.Location = new Point(240, 5);
+                            A6.Enabled = true;
+                            A6.Visible = true;
+                            A6.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A6);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 6:
+                            A7.Image = img_Alarmes.Images[6];
+                            A7.Location = new Point(285, 5);
+                            A7.Enabled = true;
+                            A7.Visible = true;
+                            A7.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A7);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 7:
+                            A8.Image = img_Alarmes.Images[7];
+                            A8.Location = new Point(331, 5);
+                            A8.Enabled = true;
+                            A8.Visible = true;
+                            A8.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A8);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 8:
+                            A9.Image = img_Alarmes.Images[8];
+                            A9.Location = new Point(376, 5);
+                            A9.Enabled = true;
+                            A9.Visible = true;
+                            A9.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A9);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 9:
+                            A10.Image = img_Alarmes.Images[9];
+                            A10.Location = new Point(421, 5);
+                            A10.Enabled = true;
+                            A10.Visible = true;
+                            A10.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A10);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 10:
+                            A11.Image = img_Alarmes.Images[10];
+                            A11.Location = new Point(16, 40);
+                            A11.Enabled = true;
+                            A11.Visible = true;
+                            A11.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A11);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 11:
+                            A12.Image = img_Alarmes.Images[11];
+                            A12.Location = new Point(61, 40);
+                            A12.Enabled = true;
+                            A12.Visible = true;
+                            A12.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A12);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 12:
+                            A13.Image = img_Alarmes.Images[12];
+                            A13.Location = new Point(108, 40);
+                            A13.Enabled = true;
+                            A13.Visible = true;
+                            A13.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A13);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 13:
+                            A14.Image = img_Alarmes.Images[13];
+                            A14.Location = new Point(152, 40);
+                            A14.Enabled = true;
+                            A14.Visible = true;
+                            A14.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A14);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 14:
+                            A15.Image = img_Alarmes.Images[14];
+                            A15.Location = new Point(197, 40);
+                            A15.Enabled = true;
+                            A15.Visible = true;
+                            A15.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A15);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 15:
+                            A16.Image = img_Alarmes.Images[15];
+                            A16.Location = new Point(241, 40);
+                            A16.Enabled = true;
+                            A16.Visible = true;
+                            A16.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A16);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 16:
+                            A17.Image = img_Alarmes.Images[16];
+                            A17.Location = new Point(15, 5);
+                            A17.Enabled = true;
+                            A17.Visible = true;
+                            A17.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A17);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 17:
+                            A18.Image = img_Alarmes.Images[17];
+                            A18.Location = new Point(62, 5);
+                            A18.Enabled = true;
+                            A18.Visible = true;
+                            A18.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A18);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 18:
+                            A19.Image = img_Alarmes.Images[18];
+                            A19.Location = new Point(285, 5);
+                            A19.Enabled = true;
+                            A19.Visible = true;
+                            A19.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A19);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 19:
+                            A20.Image = img_Alarmes.Images[19];
+                            A20.Location = new Point(286, 40);
+                            A20.Enabled = true;
+                            A20.Visible = true;
+                            A20.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A20);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 20:
+                            A21.Image = img_Alarmes.Images[20];
+                            A21.Location = new Point(61, 40);
+                            A21.Enabled = true;
+                            A21.Visible = true;
+                            A21.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A21);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 21:
+                            A22.Image = img_Alarmes.Images[21];
+                            A22.Location = new Point(108, 40);
+                            A22.Enabled = true;
+                            A22.Visible = true;
+                            A22.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A22);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 22:
+                            A23.Image = img_Alarmes.Images[22];
+                            A23.Location = new Point(333, 40);
+                            A23.Enabled = true;
+                            A23.Visible = true;
+                            A23.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A23);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 23:
+                            A24.Image = img_Alarmes.Images[23];
+                            A24.Location = new Point(333, 40);
+                            A24.Enabled = true;
+                            A24.Visible = true;
+                            A24.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A24);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 24:
+                            A25.Image = img_Alarmes.Images[24];
+                            A25.Location = new Point(15, 5);
+                            A25.Enabled = true;
+                            A25.Visible = true;
+                            A25.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A25);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 25:
+                            A26.Image = img_Alarmes.Images[25];
+                            A26.Location = new Point(380, 40);
+                            A26.Enabled = true;
+                            A26.Visible = true;
+                            A26.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A26);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 26:
+                            A27.Image = img_Alarmes.Images[26];
+                            A27.Location = new Point(242, 77);
+                            A27.Enabled = true;
+                            A27.Visible = true;
+                            A27.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A27);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nomProg[0] + " ") == -1) nms_Alarmes.Add(TitulosLinea2[11] + nomProg[0] + " " );
+                            break;
+                        case 27:
+                            A28.Image = img_Alarmes.Images[27];
+                            A28.Location = new Point(288, 77);
+                            A28.Enabled = true;
+                            A28.Visible = true;
+                            A28.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A28);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nomProg[1] + " ") == -1) nms_Alarmes.Add(TitulosLinea2[11] + nomProg[1] + " ");
+                            break;
+                        case 28:
+                            A29.Image = img_Alarmes.Images[28];
+                            A29.Location = new Point(332, 77);
+                            A29.Enabled = true;
+                            A29.Visible = true;
+                            A29.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A29);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nomProg[2] + " ") == -1) nms_Alarmes.Add(TitulosLinea2[11] + nomProg[2] + " ");
+                            break;
+                        case 29:
+                            A46.Image = img_Alarmes.Images[29];
+                            A46.Location = new Point(378, 77);
+                            A46.Enabled = true;
+                            A46.Visible = true;
+                            A46.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A46);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
+                            break;
+                        case 30:
+                            if (this.TipoCuadro == 0)
+                            {
+                                A47.Image = img_Alarmes.Images[61];
+                                A47.Location = new Point(378, 77);
+                            }
+                            else
+                            {
+                                A47.Image = img_Alarmes.Images[61];
+                                A47.Location = new Point(153, 77);
+                            }
+                            A47.Enabled = true;
+                            A47.Visible = true;
+                            A47.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A47);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[47] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[47] + " " );
+                            break;
+                        case 31:
+                            if (this.TipoCuadro == 0)
+                            {
+                                A48.Image = img_Alarmes.Images[62];
+                                A48.Location = new Point(423, 77);
+                            }
+                            else
+                            {
+                                A48.Image = img_Alarmes.Images[62];
+                                A48.Location = new Point(196, 77);
+                            }
+                            A48.Enabled = true;
+                            A48.Visible = true;
+                            A48.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A48);
+                            if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[48] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[48] + " " );
+                            break;
+                    }
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Muestra en pn_Alarmas el icono de cada alarma de conmutación de ConmutacionError
+        /// </summary>
+        private void MostrarAlarmasConmutacion()
+        {
+            for (int a = 0; a < 8; a++)
+            {
+                if (((ConmutacionError >> a) & 1) == 1)
+                {
+                    switch (a)
+                    {
+                        case 0:
+                            A30.Image = img_Alarmes.Images[30];
+                            A30.Location = new Point(421, 40);
+                            A30.Enabled = true;
+                            A30.Visible = true;
+                            A30.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A30);
+                            break;
+                        case 1:
+                            A31.Image = img_Alarmes.Images[31];
+                            A31.Location = new Point(421, 40);
+                            A31.Enabled = true;
+                            A31.Visible = true;
+                            A31.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A31);
+                            break;
+                        case 2:
+                            A32.Image = img_Alarmes.Images[32];
+                            A32.Location = new Point(19, 77);
+                            A32.Enabled = true;
+                            A32.Visible = true;
+                            A32.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A32);
+                            break;
+                        case 3:
+                            A33.Image = img_Alarmes.Images[33];
+                            A33.Location = new Point(19, 77);
+                            A33.Enabled = true;
+                            A33.Visible = true;
+                            A33.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A33);
+                            break;
+                        case 4:
+                            A34.Image = img_Alarmes.Images[34];
+                            A34.Location = new Point(62, 77);
+                            A34.Enabled = true;
+                            A34.Visible = true;
+                            A34.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A34);
+                            break;
+                        case 5:
+                            A35.Image = img_Alarmes.Images[35];
+                            A35.Location = new Point(105, 77);
+                            A35.Enabled = true;
+                            A35.Visible = true;
+                            A35.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A35);
+                            break;
+                        case 6:
+                            A36.Image = img_Alarmes.Images[36];
+                            A36.Location = new Point(152, 77);
+                            A36.Enabled = true;
+                            A36.Visible = true;
+                            A36.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A36);
+                            break;
+                        case 7:
+                            A37.Image = img_Alarmes.Images[37];
+                            A37.Location = new Point(197, 77);
+                            A37.Enabled = true;
+                            A37.Visible = true;
+                            A37.SizeMode = PictureBoxSizeMode.AutoSize;
+                            pn_Alarmas.Controls.Add(A37);
+                            break;
+                    }
+                }
+            }
+        }
+
         #endregion Funcion
 
         #region Construtor
@@ -243,320 +644,7 @@ namespace Monitor_2005
                         }
                         //Las alarmas:
                         Errors = leeValorError(Estado[fila], 4, 4);
-                        for (int j = 0; j < 30; j++)
-                        {
-                            if ((Errors >> j & 1) == 1)
-                            {
-                                switch (j)
-                                {
-                                    case 0:
-                                        A1.Image = img_Alarmes.Images[0];
-                                        A1.Location = new Point(15, 5);
-                                        A1.Enabled = true;
-                                        A1.Visible = true;
-                                        A1.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A1);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 1:
-                                        A2.Image = img_Alarmes.Images[1];
-                                        A2.Location = new Point(62, 5);
-                                        A2.Enabled = true;
-                                        A2.Visible = true;
-                                        A2.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A2);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 2:
-                                        A3.Image = img_Alarmes.Images[2];
-                                        A3.Location = new Point(104, 5);
-                                        A3.Enabled = true;
-                                        A3.Visible = true;
-                                        A3.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A3);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 3:
-                                        A4.Image = img_Alarmes.Images[3];
-                                        A4.Location = new Point(150, 5);
-                                        A4.Enabled = true;
-                                        A4.Visible = true;
-                                        A4.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A4);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 4:
-                                        A5.Image = img_Alarmes.Images[4];
-                                        A5.Location = new Point(195, 5);
-                                        A5.Enabled = true;
-                                        A5.Visible = true;
-                                        A5.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A5);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 5:
-                                        A6.Image = img_Alarmes.Images[5];
-                                        A6.Location = new Point(240, 5);
-                                        A6.Enabled = true;
-                                        A6.Visible = true;
-                                        A6.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A6);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 6:
-                                        A7.Image = img_Alarmes.Images[6];
-                                        A7.Location = new Point(285, 5);
-                                        A7.Enabled = true;
-                                        A7.Visible = true;
-                                        A7.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A7);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 7:
-                                        A8.Image = img_Alarmes.Images[7];
-                                        A8.Location = new Point(331, 5);
-                                        A8.Enabled = true;
-                                        A8.Visible = true;
-                                        A8.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A8);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 8:
-                                        A9.Image = img_Alarmes.Images[8];
-                                        A9.Location = new Point(376, 5);
-                                        A9.Enabled = true;
-                                        A9.Visible = true;
-                                        A9.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A9);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 9:
-                                        A10.Image = img_Alarmes.Images[9];
-                                        A10.Location = new Point(421, 5);
-                                        A10.Enabled = true;
-                                        A10.Visible = true;
-                                        A10.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A10);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 10:
-                                        A11.Image = img_Alarmes.Images[10];
-                                        A11.Location = new Point(16, 40);
-                                        A11.Enabled = true;
-                                        A11.Visible = true;
-                                        A11.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A11);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 11:
-                                        A12.Image = img_Alarmes.Images[11];
-                                        A12.Location = new Point(61, 40);
-                                        A12.Enabled = true;
-                                        A12.Visible = true;
-                                        A12.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A12);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 12:
-                                        A13.Image = img_Alarmes.Images[12];
-                                        A13.Location = new Point(108, 40);
-                                        A13.Enabled = true;
-                                        A13.Visible = true;
-                                        A13.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A13);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 13:
-                                        A14.Image = img_Alarmes.Images[13];
-                                        A14.Location = new Point(152, 40);
-                                        A14.Enabled = true;
-                                        A14.Visible = true;
-                                        A14.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A14);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 14:
-                                        A15.Image = img_Alarmes.Images[14];
-                                        A15.Location = new Point(197, 40);
-                                        A15.Enabled = true;
-                                        A15.Visible = true;
-                                        A15.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A15);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 15:
-                                        A16.Image = img_Alarmes.Images[15];
-                                        A16.Location = new Point(241, 40);
-                                        A16.Enabled = true;
-                                        A16.Visible = true;
-                                        A16.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A16);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 16:
-                                        A17.Image = img_Alarmes.Images[16];
-                                        A17.Location = new Point(15, 5);
-                                        A17.Enabled = true;
-                                        A17.Visible = true;
-                                        A17.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A17);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 17:
-                                        A18.Image = img_Alarmes.Images[17];
-                                        A18.Location = new Point(62, 5);
-                                        A18.Enabled = true;
-                                        A18.Visible = true;
-                                        A18.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A18);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 18:
-                                        A19.Image = img_Alarmes.Images[18];
-                                        A19.Location = new Point(285, 5);
-                                        A19.Enabled = true;
-                                        A19.Visible = true;
-                                        A19.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A19);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 19:
-                                        A20.Image = img_Alarmes.Images[19];
-                                        A20.Location = new Point(286, 40);
-                                        A20.Enabled = true;
-                                        A20.Visible = true;
-                                        A20.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A20);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 20:
-                                        A21.Image = img_Alarmes.Images[20];
-                                        A21.Location = new Point(61, 40);
-                                        A21.Enabled = true;
-                                        A21.Visible = true;
-                                        A21.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A21);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 21:
-                                        A22.Image = img_Alarmes.Images[21];
-                                        A22.Location = new Point(108, 40);
-                                        A22.Enabled = true;
-                                        A22.Visible = true;
-                                        A22.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A22);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 22:
-                                        A23.Image = img_Alarmes.Images[22];
-                                        A23.Location = new Point(333, 40);
-                                        A23.Enabled = true;
-                                        A23.Visible = true;
-                                        A23.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A23);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 23:
-                                        A24.Image = img_Alarmes.Images[23];
-                                        A24.Location = new Point(333, 40);
-                                        A24.Enabled = true;
-                                        A24.Visible = true;
-                                        A24.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A24);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 24:
-                                        A25.Image = img_Alarmes.Images[24];
-                                        A25.Location = new Point(15, 5);
-                                        A25.Enabled = true;
-                                        A25.Visible = true;
-                                        A25.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A25);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 25:
-                                        A26.Image = img_Alarmes.Images[25];
-                                        A26.Location = new Point(380, 40);
-                                        A26.Enabled = true;
-                                        A26.Visible = true;
-                                        A26.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A26);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 26:
-                                        A27.Image = img_Alarmes.Images[26];
-                                        A27.Location = new Point(242, 77);
-                                        A27.Enabled = true;
-                                        A27.Visible = true;
-                                        A27.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A27);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nomProg[0] + " ") == -1) nms_Alarmes.Add(TitulosLinea2[11] + nomProg[0] + " " );
-                                        break;
-                                    case 27:
-                                        A28.Image = img_Alarmes.Images[27];
-                                        A28.Location = new Point(288, 77);
-                                        A28.Enabled = true;
-                                        A28.Visible = true;
-                                        A28.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A28);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nomProg[1] + " ") == -1) nms_Alarmes.Add(TitulosLinea2[11] + nomProg[1] + " ");
-                                        break;
-                                    case 28:
-                                        A29.Image = img_Alarmes.Images[28];
-                                        A29.Location = new Point(332, 77);
-                                        A29.Enabled = true;
-                                        A29.Visible = true;
-                                        A29.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A29);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nomProg[2] + " ") == -1) nms_Alarmes.Add(TitulosLinea2[11] + nomProg[2] + " ");
-                                        break;
-                                    case 29:
-                                        A46.Image = img_Alarmes.Images[29];
-                                        A46.Location = new Point(378, 77);
-                                        A46.Enabled = true;
-                                        A46.Visible = true;
-                                        A46.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A46);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[j] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[j] + " " );
-                                        break;
-                                    case 30:
-                                        if (this.TipoCuadro == 0)
-                                        {
-                                            A47.Image = img_Alarmes.Images[61];
-                                            A47.Location = new Point(378, 77);
-                                        }
-                                        else
-                                        {
-                                            A47.Image = img_Alarmes.Images[61];
-                                            A47.Location = new Point(153, 77);
-                                        }
-                                        A47.Enabled = true;
-                                        A47.Visible = true;
-                                        A47.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A47);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[47] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[47] + " " );
-                                        break;
-                                    case 31:
-                                        if (this.TipoCuadro == 0)
-                                        {
-                                            A48.Image = img_Alarmes.Images[62];
-                                            A48.Location = new Point(423, 77);
-                                        }
-                                        else
-                                        {
-                                            A48.Image = img_Alarmes.Images[62];
-                                            A48.Location = new Point(196, 77);
-                                        }
-                                        A48.Enabled = true;
-                                        A48.Visible = true;
-                                        A48.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A48);
-                                        if (nms_Alarmes.IndexOf(TitulosLinea2[11] + nom_Alarmas[48] + " " )== -1 )nms_Alarmes.Add(TitulosLinea2[11] + nom_Alarmas[48] + " " );
-                                        break;
-                                }
-
-                            }
-                        }
+                        MostrarAlarmas();
                         if (Errors_Avisos != 0)
                         {
                             ld_ResetON.Visible = true;
@@ -1139,79 +1227,7 @@ namespace Monitor_2005
                         }
                         else this.dl_V31R.Text = String.Format("{0:000}", leeValorError(Estado[fila], 2, 5));
                         ConmutacionError = (byte)(leeValorError(Estado[fila], 1, 7));
-                        for (int a = 0; a < 8; a++)
-                        {
-                            if (((ConmutacionError >> a) & 1) == 1)
-                            {
-                                switch (a)
-                                {
-                                    case 0:
-                                        A30.Image = img_Alarmes.Images[30];
-                                        A30.Location = new Point(421, 40);
-                                        A30.Enabled = true;
-                                        A30.Visible = true;
-                                        A30.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A30);
-                                        break;
-                                    case 1:
-                                        A31.Image = img_Alarmes.Images[31];
-                                        A31.Location = new Point(421, 40);
-                                        A31.Enabled = true;
-                                        A31.Visible = true;
-                                        A31.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A31);
-                                        break;
-                                    case 2:
-                                        A32.Image = img_Alarmes.Images[32];
-                                        A32.Location = new Point(19, 77);
-                                        A32.Enabled = true;
-                                        A32.Visible = true;
-                                        A32.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A32);
-                                        break;
-                                    case 3:
-                                        A33.Image = img_Alarmes.Images[33];
-                                        A33.Location = new Point(19, 77);
-                                        A33.Enabled = true;
-                                        A33.Visible = true;
-                                        A33.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A33);
-                                        break;
-                                    case 4:
-                                        A34.Image = img_Alarmes.Images[34];
-                                        A34.Location = new Point(62, 77);
-                                        A34.Enabled = true;
-                                        A34.Visible = true;
-                                        A34.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A34);
-                                        break;
-                                    case 5:
-                                        A35.Image = img_Alarmes.Images[35];
-                                        A35.Location = new Point(105, 77);
-                                        A35.Enabled = true;
-                                        A35.Visible = true;
-                                        A35.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A35);
-                                        break;
-                                    case 6:
-                                        A36.Image = img_Alarmes.Images[36];
-                                        A36.Location = new Point(152, 77);
-                                        A36.Enabled = true;
-                                        A36.Visible = true;
-                                        A36.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A36);
-                                        break;
-                                    case 7:
-                                        A37.Image = img_Alarmes.Images[37];
-                                        A37.Location = new Point(197, 77);
-                                        A37.Enabled = true;
-                                        A37.Visible = true;
-                                        A37.SizeMode = PictureBoxSizeMode.AutoSize;
-                                        pn_Alarmas.Controls.Add(A37);
-                                        break;
-                                }
-                            }
-                        }
+                        MostrarAlarmasConmutacion();
                         break;
                     case 11:
                         if (fases == 0)

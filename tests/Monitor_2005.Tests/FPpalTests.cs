@@ -137,15 +137,25 @@ namespace Monitor_2005.Tests
         }
 
         [Fact]
-        public void ClickingAnAlarmSendsItsReset()
+        public void AlarmsOfTheStateShowTheirIconsAndAClickSendsTheirReset()
         {
             Ui.Run(() =>
             {
                 FPpal f = Ui.Start();
+                Panel alarms = Ui.Get<Panel>(f, "pn_Alarmas");
+                Ui.Feed(Row2(0x08, 0x21), "02000100 8 0A 00 00 00 00 00 00 01"); // alarms 0 and 5, switching alarm 0
+                Assert.True(Ui.Until(() => alarms.Controls.Contains(f.A30)));
                 int mark = Ui.Mark();
-                Ui.Raise(f.A6, "OnClick");
-                Ui.Raise(f.A31, "OnClick");
-                Assert.Equal(new[] { "010001A0 1 05", "010001A1 1 01" }, Ui.Sent(mark));
+                foreach (Point where in new[] { new Point(15, 5), new Point(240, 5), new Point(421, 40) })
+                {
+                    Control icon = alarms.GetChildAtPoint(where);
+                    Assert.True(icon.Visible);
+                    Ui.Raise(icon, "OnClick");
+                }
+                Assert.Equal(new[] { "010001A0 1 00", "010001A0 1 05", "010001A1 1 00" }, Ui.Sent(mark));
+                Ui.Feed(Row2(0x08, 0x01), "02000100 8 0A 00 00 00 00 00 00 00");
+                Assert.True(Ui.Until(() => alarms.Controls.Count == 1));
+                Assert.Same(f.A1, alarms.Controls[0]);
             });
         }
 
