@@ -545,7 +545,7 @@ namespace Monitor_2005
                 {
                     case 1: 
                         //Note que el índice para esto es 11, ya que se deben recorrer las anteriores.
-                        if (leeValorError(Estado[fila], 1, 2) != 0)
+                        if (leeValorError(Estado[fila], 1, 2) != 0 && leeValorError(Estado[fila], 1, 2) != 100)
                         {
                             if ((byte)(leeValorError(Estado[fila], 1, 1) >> 6) == 1)
                             {

@@ -65,7 +65,7 @@ namespace Monitor_2005.Tests
         }
 
         [Fact]
-        public void ARecordWithoutClockSaysSoInItsTitle()
+        public void ARecordWithoutClockOrWithABadCaptureSaysSoInItsTitle()
         {
             Ui.Run(() =>
             {
@@ -75,6 +75,12 @@ namespace Monitor_2005.Tests
                 Form view = null;
                 Assert.True(Ui.Until(() => (view = ErrorView()) != null));
                 Assert.Equal("ERROR 7 : Secuencia Grupo (Conm) Sin Reloj", view.Text);
+                view.Close();
+                Ui.Call(f, "PeticionError", null, new ErrorEventArgs("1"));
+                Ui.Feed(Record("0400010C", 2, 100));
+                Assert.True(Ui.Until(() => (view = ErrorView()) != null));
+                Assert.Equal("ERROR 1 : Paro de Emergencia Captura Errónea", view.Text);
+                Assert.False(f.IsDisposed);
             });
         }
 
