@@ -150,6 +150,10 @@ namespace Monitor_2005.Tests
                 ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                 if (!name.Visible) return;
                 t.Stop();
+                // Mono opens the dialog in the folder its ~/.mono/mwf_config last saw, which may be gone
+                // (then it refuses to save): the user's first step is to go to the file's own folder.
+                object view = typeof(FileDialog).GetField("mwfFileView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
                 name.Text = path;
                 ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
             };
