@@ -144,7 +144,8 @@ namespace Monitor_2005
 		private float ValorColumna(ulong[] filas, int columna)
 		{
 			int c = columna - 9;
-			return (short)leeValorError(filas[PosColumnError[c, 0]], PosColumnError[c, 1], PosColumnError[c, 2]) / (float)PosColumnError[c, 3];
+			int valor = leeValorError(filas[PosColumnError[c, 0]], PosColumnError[c, 1], PosColumnError[c, 2]);
+			return (PosColumnError[c, 1] > 2 ? valor : (short)valor) / (float)PosColumnError[c, 3];
 		}
 
 		// Valor de l'oscil·lògraf pel seu nom; el que l'estat no porta és 0

@@ -48,7 +48,7 @@ namespace Monitor_2005
         /// </summary>
         private void MostrarAlarmas()
         {
-            for (int j = 0; j < 30; j++)
+            for (int j = 0; j < 32; j++)
             {
                 if ((Errors >> j & 1) == 1)
                 {
@@ -1270,7 +1270,7 @@ namespace Monitor_2005
                         //Coumprueba si el factor es 0.00 o 1.00
                         float fp = (short)leeValorError(Estado[fila], 1, 2) / 100f;
 
-                        if ((fp == 0f) || ((fp) > -0.01))
+                        if ((fp == 0f) || ((fp) > -0.01 && (fp) < 0.01))
                         {
                             fp = 0f;
                             this.dl_FDP.Text = String.Format("{0:0.000}", fp);
@@ -1435,11 +1435,11 @@ namespace Monitor_2005
 
                         break;
                     case 15:
-                        if ((short)leeValorError(Estado[fila], 4, 1) >= 0)
+                        if (leeValorError(Estado[fila], 4, 1) >= 0)
                         {
-                            dl_EHora.Text = String.Format("{0:0000}", (short)leeValorError(Estado[fila], 4, 1));
+                            dl_EHora.Text = String.Format("{0:0000}", leeValorError(Estado[fila], 4, 1));
                         }
-                        else dl_EHora.Text = String.Format("{0:000}", (short)leeValorError(Estado[fila], 4, 1));
+                        else dl_EHora.Text = String.Format("{0:000}", leeValorError(Estado[fila], 4, 1));
                         break;
                 }
             }

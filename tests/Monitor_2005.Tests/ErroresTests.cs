@@ -10,14 +10,16 @@ namespace Monitor_2005.Tests
     public class ErroresTests
     {
         // The 16 rows of an error record answered on this id: row 1 = alarm and date, row 2 = alternator blinking
-        // and alarm 3, row 3 = generator voltages, row 13 = running time.
+        // and alarm 3, row 3 = generator voltages, row 12 = power factor 0.85, row 13 = running time, row 15 = energy 74565.
         static string[] Record(string id, int code, int day)
         {
             return Enumerable.Range(0, 16).Select(row =>
                 row == 1 ? string.Format("{0} 8 01 {1:X2} {2:X2} 0C 1A 08 1E 00", id, code, day)
               : row == 2 ? id + " 8 02 68 20 11 08 00 00 00"
               : row == 3 ? id + " 8 03 90 01 91 01 92 01 00"
+              : row == 12 ? id + " 8 0C 00 55 00 00 00 00 00"
               : row == 13 ? id + " 8 0D 7D 00 00 00 00 00 00"
+              : row == 15 ? id + " 8 0F 45 23 01 00 00 00 00"
               : string.Format("{0} 8 {1:X2} 00 00 00 00 00 00 00", id, row)).ToArray();
         }
 
@@ -57,6 +59,8 @@ namespace Monitor_2005.Tests
                 Assert.Equal("ERROR 3 : Fallo Alternador " + new DateTime(2026, 12, 10, 8, 30, 0), view.Text);
                 Assert.Equal("400", Ui.Get<Control>(view, "dl_V12G").Text);
                 Assert.Equal("00002:05", Ui.Get<Control>(view, "dl_Contador").Text);
+                Assert.Equal(0.85f.ToString("0.000"), Ui.Get<Control>(view, "dl_FDP").Text);
+                Assert.Equal("74565", Ui.Get<Control>(view, "dl_EHora").Text);
                 Assert.True(((FPpal)view).A4.Visible);
                 PictureBox on = Ui.Get<PictureBox>(view, "ld_AlternadorON");
                 bool first = on.Visible;
@@ -133,6 +137,7 @@ namespace Monitor_2005.Tests
                 Assert.Contains(">Fuera de rango</Data></Cell><Cell><Data ss:Type=\"String\">No detectada</Data></Cell><Cell><Data ss:Type=\"String\">Auto (F)</Data></Cell><Cell><Data ss:Type=\"String\">En Marcha</Data></Cell><Cell><Data ss:Type=\"String\">CR=ON CG=OFF</Data></Cell><Cell><Data ss:Type=\"String\">Trifásica<", rows[1]);
                 Assert.Contains("<Data ss:Type=\"Number\">400</Data></Cell><Cell><Data ss:Type=\"Number\">401</Data>", rows[1]);
                 Assert.Contains(">00002:05<", rows[1]);
+                Assert.Contains("<Data ss:Type=\"Number\">74565</Data>", rows[1]);
                 Assert.Contains(">Mín. Tensión Red</Data></Cell><Cell><Data ss:Type=\"String\">Captura Errónea<", rows[2]);
             }
             finally { File.Delete(book); }

@@ -51,6 +51,18 @@ namespace Monitor_2005.Tests
                 });
             }
             finally { Environment.SetEnvironmentVariable("CANAPI_DEVICES", null); }
+            Environment.SetEnvironmentVariable("CANAPI_TYPE", "2"); // a CCRS card, and the user asks for a CCLan one
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.WhenOpen(w => w is Device, w => ((Button)w.Controls.Find("btn_CCLan", false)[0]).PerformClick());
+                    FPpal f = Ui.Start();
+                    Assert.Contains("Error! No hay ningún dispositivo CAN disponible", Ui.Messages);
+                    Assert.True(Ui.Until(() => f.IsDisposed, 10000)); // this card's timer ticks every 8 s
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("CANAPI_TYPE", null); }
         }
 
         [Fact]
@@ -156,6 +168,8 @@ namespace Monitor_2005.Tests
                 Ui.Feed(Row2(0x08, 0x01), "02000100 8 0A 00 00 00 00 00 00 00");
                 Assert.True(Ui.Until(() => alarms.Controls.Count == 1));
                 Assert.Same(f.A1, alarms.Controls[0]);
+                Ui.Feed(Row2(0x08, unchecked((int)0xC0000000))); // alarms 30 and 31
+                Assert.True(Ui.Until(() => alarms.Controls.Contains(f.A47) && alarms.Controls.Contains(f.A48)));
             });
         }
 

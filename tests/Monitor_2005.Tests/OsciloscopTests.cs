@@ -55,6 +55,16 @@ namespace Monitor_2005.Tests
                 Assert.Equal("31", Ui.Get<Label>(o, "maxCurva1").Text);
                 Assert.Equal("0.51", Ui.Get<Label>(o, "maxCurva2").Text);
 
+                // The log saved while the next capture is being drawn holds that capture and leaves its points to the graph
+                string log = Path.Combine(Ui.Dir, "ondas.txt");
+                Ui.Feed(Enumerable.Range(0, 20).Select(i => string.Format("080001{0:X2} 4 00 02 00 02", i)).ToArray());
+                Ui.Feed("08000100 0");
+                Assert.True(Ui.Until(() => graph.GraphPane.CurveList[1].NPts > 10));
+                Ui.FileName(Ui.Get<SaveFileDialog>(o, "saveFileDialog1"), log);
+                Ui.Get<Button>(o, "btn_GuardarLog").PerformClick();
+                Assert.Equal(Enumerable.Range(1, 20).Select(i => i + "\t 000\t 0.000\t "), File.ReadAllLines(log).Skip(10));
+                Assert.True(Ui.Until(() => graph.GraphPane.CurveList[0].NPts == 30 && graph.GraphPane.CurveList[1].NPts == 30));
+
                 mark = Ui.Mark();
                 Ui.Get<Button>(o, "btn_Stop").PerformClick();
                 o.Close();

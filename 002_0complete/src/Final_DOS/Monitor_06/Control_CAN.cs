@@ -146,6 +146,10 @@ namespace Monitor_2005
                 }
                 CanApi.CloseCanDevice((uint)DEVICE_CAN);
             }
+            if (i == N_Dispositivos)
+            {
+                return 100;
+            }
             return (uint)DEVICE_CAN;
         }
         /// <summary>

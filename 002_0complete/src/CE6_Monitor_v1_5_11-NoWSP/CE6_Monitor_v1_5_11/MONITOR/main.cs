@@ -287,6 +287,8 @@ namespace Monitor_2005
                         PanelVisible++;
                         while (ListAuxiliares.Contains((byte)(PanelVisible - 2)))
                             PanelVisible++;
+                        if (PanelVisible >= ListPanels.Count)
+                            PanelVisible = 0;
                     }
                     else
                         PanelVisible++;

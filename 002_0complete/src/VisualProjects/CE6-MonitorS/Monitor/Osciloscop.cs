@@ -475,11 +475,11 @@ namespace Monitor_2005
                                         {
                                             if (((ZedGraph.LineItem)zG_Grupo.GraphPane.CurveList[j]).IsY2Axis)
                                             {
-                                                tercera = tercera + String.Format("{0:0.000}", (((Convert.ToDouble(Punts[j].Dequeue()) - Media[j]) * 3.305785 * 0.00488281) / 1.41422135));
+                                                tercera = tercera + String.Format("{0:0.000}", (((Convert.ToDouble(Valores[j, i - 1]) - Media[j]) * 3.305785 * 0.00488281) / 1.41422135));
                                             }
                                             else
                                             {
-                                                tercera = tercera + String.Format("{0:000}", ((Convert.ToDouble(Punts[j].Dequeue()) - Media[j]) * 197 * 0.00488281) / 1.41422135); ;
+                                                tercera = tercera + String.Format("{0:000}", ((Convert.ToDouble(Valores[j, i - 1]) - Media[j]) * 197 * 0.00488281) / 1.41422135); ;
                                             }
                                         }
                                         else
