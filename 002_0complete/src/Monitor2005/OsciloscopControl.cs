@@ -18,7 +18,7 @@ namespace Monitor_2005
             {
                 if (zG_Valores.GraphPane.CurveList[i].NPts > 200)
                 {
-                    for (int j = 0; j < 200; j++)
+                    for (int j = 0; j <= 200; j++)
                     {
                         zG_Valores.GraphPane.CurveList[i].Points[j].X--;
                     }
@@ -33,7 +33,7 @@ namespace Monitor_2005
                 {
                     DateTime t = new DateTime();
                     t = DateTime.Now;
-                    DateTime t2 = new DateTime(t.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second, DateTime.Now.Millisecond);
+                    DateTime t2 = new DateTime(t.Year, t.Month, t.Day, t.Hour, t.Minute, t.Second, t.Millisecond);
                     if (!CapturasValores[i].Contains(t2.Ticks))
                     {
                         CapturasValores[i].Add(t2.Ticks, v.Valor[i]);

@@ -443,7 +443,7 @@ namespace Monitor_2005
             zG_Valores.GraphPane.Y2Axis.IsVisible = true;
             zG_Valores.GraphPane.Y2Axis.Scale.FontSpec.FontColor = Color.Black;
             zG_Valores.GraphPane.Y2Axis.Title.FontSpec.FontColor = Color.Black;
-            zG_Grupo.GraphPane.Y2Axis.MajorGrid.IsZeroLine = false;
+            zG_Valores.GraphPane.Y2Axis.MajorGrid.IsZeroLine = false;
             zG_Valores.GraphPane.Y2Axis.MajorTic.IsOpposite = false;
             zG_Valores.GraphPane.Y2Axis.MinorTic.IsOpposite = false;
             zG_Valores.GraphPane.Y2Axis.Scale.Align = AlignP.Inside;

@@ -219,7 +219,7 @@ namespace Monitor_2005
 							this.btn_Stop.Enabled = false;
 							this.btn_Gen.Enabled = false;
 							this.btn_Mains.Enabled = false;
-							ModoPC = 0x00;
+							ModoPCConm[PanelVisible -2] = 0x00;
 							EnviarSincro = false;
 						}
 						
@@ -251,7 +251,7 @@ namespace Monitor_2005
 						this.btn_Stop.Enabled = false;
 						this.btn_Gen.Enabled = false;
 						this.btn_Mains.Enabled = false;
-						ModoPC = 0x00;
+						ModoPCConm[PanelVisible -2] = 0x00;
 						EnviarSincro = false;
 					}
 				}
@@ -512,6 +512,12 @@ namespace Monitor_2005
 						btn_Manual.HighlightColor = Color.Yellow;
 					}
 					
+					this.ld_ManualON.Visible = false;
+					this.ld_ManualOFF.Visible = true;
+					this.ld_LockedON.Visible = false;
+					this.ld_LockedOFF.Visible = true;
+					this.ld_TestON.Visible = false;
+					this.ld_TestOFF.Visible = true;
 					this.btn_Start.Enabled = false;
 					this.btn_Stop.Enabled = false;
 					this.btn_Gen.Enabled = false;
@@ -686,6 +692,7 @@ namespace Monitor_2005
 			FConf fc = new FConf( ref cfg, IdiomaActual);
 			fc.ShowDialog();
 			cfg = fc.cfg;
+			fc.Dispose();
 			AjustarMaxims();
 		}
 

@@ -101,6 +101,7 @@ namespace Monitor_2005
                         {
                             Device d = new Device();
                             d.ShowDialog();
+                            d.Dispose();
                             if (ConnCCRS)
                             {
                                 ConType = 2;

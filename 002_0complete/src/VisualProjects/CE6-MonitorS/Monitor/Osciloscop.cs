@@ -187,7 +187,7 @@ namespace Monitor_2005
                             //Comprovar si hi ha masa punts a la grafica
                             if (zG_Grupo.GraphPane.CurveList[curva].NPts > 200)
                             {
-                                for (int j = 0; j < 200; j++)
+                                for (int j = 0; j <= 200; j++)
                                     zG_Grupo.GraphPane.CurveList[curva].Points[j].X--;
 
                                 zG_Grupo.GraphPane.CurveList[curva].RemovePoint(0);
@@ -207,12 +207,12 @@ namespace Monitor_2005
                     }
                     else
                     {
-                        for (int i = 0; i < Punts[curva].Count; i++)
+                        for (int i = Punts[curva].Count; i > 0; i--)
                         {
                             //Comprovar si hi ha masa punts a la grafica
                             if (zG_Grupo.GraphPane.CurveList[curva].NPts > 200)
                             {
-                                for (int j = 0; j < 200; j++)
+                                for (int j = 0; j <= 200; j++)
                                     zG_Grupo.GraphPane.CurveList[curva].Points[j].X--;
 
                                 zG_Grupo.GraphPane.CurveList[curva].RemovePoint(0);
@@ -275,7 +275,7 @@ namespace Monitor_2005
                             //Comprovar si hi ha masa punts a la grafica
                             if (zG_Grupo.GraphPane.CurveList[curva].NPts > 200)
                             {
-                                for (int j = 0; j < 200; j++)
+                                for (int j = 0; j <= 200; j++)
                                     zG_Grupo.GraphPane.CurveList[curva].Points[j].X--;
 
                                 zG_Grupo.GraphPane.CurveList[curva].RemovePoint(0);
@@ -295,12 +295,12 @@ namespace Monitor_2005
                     }
                     else
                     {
-                        for (int i = 0; i < Punts[curva].Count; i++)
+                        for (int i = Punts[curva].Count; i > 0; i--)
                         {
                             //Comprovar si hi ha masa punts a la grafica
                             if (zG_Grupo.GraphPane.CurveList[0].NPts > 200)
                             {
-                                for (int j = 0; j < 200; j++)
+                                for (int j = 0; j <= 200; j++)
                                     zG_Grupo.GraphPane.CurveList[curva].Points[j].X--;
 
                                 zG_Grupo.GraphPane.CurveList[curva].RemovePoint(0);

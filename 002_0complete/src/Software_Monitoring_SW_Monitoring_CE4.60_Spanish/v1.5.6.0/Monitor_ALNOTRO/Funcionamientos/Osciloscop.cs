@@ -296,7 +296,7 @@ namespace Monitor_2005
                         break;
                 }
 				// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-                if(((String)nomGraf[0]) == TitolsY[12])
+                if(((String)nomGraf[0]) == "FDP")
                 {
                     nm_Max1.Minimum = -1; // Mínim permés
                     nm_Max1.Maximum = 1; // Màxim permès
@@ -439,7 +439,7 @@ namespace Monitor_2005
 							break;
 					}
 					// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-					if(((String)nomGraf[1]) == TitolsY[12])
+					if(((String)nomGraf[1]) == "FDP")
 					{
 						nm_Max2.Minimum = -1; // Mínim permés
 						nm_Max2.Maximum = 1; // Màxim permès
@@ -582,7 +582,7 @@ namespace Monitor_2005
 								break;
 						}
 						// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-						if(((String)nomGraf[2]) == TitolsY[12])
+						if(((String)nomGraf[2]) == "FDP")
 						{
 							nm_Max2.Minimum = -1; // Mínim permés
 							nm_Max2.Maximum = 1; // Màxim permès
@@ -692,7 +692,7 @@ namespace Monitor_2005
 								break;
 						}
 						// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-						if(((String)nomGraf[2]) == TitolsY[12])
+						if(((String)nomGraf[2]) == "FDP")
 						{
 							nm_Max3.Minimum = -1; // Mínim permés
 							nm_Max3.Maximum = 1; // Màxim permès
@@ -836,7 +836,7 @@ namespace Monitor_2005
 								break;
 						}
 						// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-						if(((String)nomGraf[3]) == TitolsY[12])
+						if(((String)nomGraf[3]) == "FDP")
 						{
 							nm_Max2.Minimum = -1; // Mínim permés
 							nm_Max2.Maximum = 1; // Màxim permès
@@ -946,7 +946,7 @@ namespace Monitor_2005
 								break;
 						}
 						// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-						if(((String)nomGraf[3]) == TitolsY[12])
+						if(((String)nomGraf[3]) == "FDP")
 						{
 							nm_Max3.Minimum = -1; // Mínim permés
 							nm_Max3.Maximum = 1; // Màxim permès
@@ -1054,7 +1054,7 @@ namespace Monitor_2005
 								break;
 						}
 						// Introduim tb els valors dels labels de la grafica de Gvalores, Maxims i Minims
-						if(((String)nomGraf[3]) == TitolsY[12])
+						if(((String)nomGraf[3]) == "FDP")
 						{
 							nm_Max4.Minimum = -1; // Mínim permés
 							nm_Max4.Maximum = 1; // Màxim permès
